@@ -91,8 +91,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         }
 
         /// <summary>
-        /// Any exception here is swallowed and null is returned, so a failure cannot be told apart
-        /// from an unsupported database type.
+        /// Failures are wrapped, so they are not mistaken for the null of an unsupported database type.
         /// </summary>
         public ICommissionCalculatorDALMI GetCommissionCalculatorDAL()
         {
@@ -111,8 +110,9 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
 
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                throw new Bralerio.AppServices.Exception.Exception("SYSTEM exception occured inexception occured in Bralerio.AppServices.DataAccess.DALFactory.VMGold.MI.CommonLibDALFactory.GetCommissionCalculatorDAL() " + ex.Message, ex);
             }
             return CommissionCalculatorDAL;
         }
@@ -161,8 +161,9 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
                         break;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                throw new Bralerio.AppServices.Exception.Exception("SYSTEM exception occured inexception occured in Bralerio.AppServices.DataAccess.DALFactory.VMGold.MI.CommonLibDALFactory.GetAddonLicenseDAL() " + ex.Message, ex);
             }
             return ProductInfoDAL;
         }

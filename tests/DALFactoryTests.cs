@@ -55,13 +55,13 @@ public class DALFactoryTests
     }
 
     [Fact]
-    public void MIFactoryOverNullDataLibWrapsOrSwallows()
+    public void MIFactoryOverNullDataLibWrapsEachFailure()
     {
         var factory = new CommonLibDALFactoryMI(null);
         Assert.IsType<System.NullReferenceException>(Assert.Throws<AppException>(() => factory.GetCommonCalculatorDAL()).InnerException);
         Assert.Throws<AppException>(() => factory.GetProductInfoDAL());
         Assert.Throws<AppException>(() => factory.GetULIPCalculatorDAL());
-        Assert.Null(factory.GetCommissionCalculatorDAL());
-        Assert.Null(factory.GetAddonLicenseDAL());
+        Assert.Throws<AppException>(() => factory.GetCommissionCalculatorDAL());
+        Assert.Throws<AppException>(() => factory.GetAddonLicenseDAL());
     }
 }
