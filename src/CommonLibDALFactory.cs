@@ -24,7 +24,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         /// <param name="datalib"></param>
         public CommonLibDALFactory(DataLib datalib)
         {
-            dataLibrary = (DataLib)datalib;
+            dataLibrary = datalib;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         /// <param name="datalib"></param>
         public CommonLibDALFactoryMI(DataLib datalib)
         {
-            dataLibrary = (DataLib)datalib;
+            dataLibrary = datalib;
         }
 
         /// <summary>
