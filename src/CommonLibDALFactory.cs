@@ -56,17 +56,17 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         public IWidgetDAL GetWidgetDAL()
         {
 
-            IWidgetDAL WigetDAL = null;
+            IWidgetDAL widgetDAL = null;
             try
             {
-                WigetDAL = new WidgetDAL(dataLibrary);
+                widgetDAL = new WidgetDAL(dataLibrary);
             }
             catch
             {
                 throw;
             }
 
-            return WigetDAL;
+            return widgetDAL;
         }
 
         /// <summary>

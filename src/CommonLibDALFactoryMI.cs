@@ -148,13 +148,13 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         /// <returns></returns>
         public IAddonLicenseTypeDALMI GetAddonLicenseDAL()
         {
-            IAddonLicenseTypeDALMI ProductInfoDAL = null;
+            IAddonLicenseTypeDALMI AddonLicenseDAL = null;
             try
             {
                 switch (dataLibrary.Database)
                 {
                     case DatabaseType.SQLServer:
-                        ProductInfoDAL = new AddonLicenseTypeDALMI(dataLibrary);
+                        AddonLicenseDAL = new AddonLicenseTypeDALMI(dataLibrary);
                         break;
 
                     case DatabaseType.Generic:
@@ -165,7 +165,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
             {
                 throw new Bralerio.AppServices.Exception.Exception("SYSTEM exception occured inexception occured in Bralerio.AppServices.DataAccess.DALFactory.VMGold.MI.CommonLibDALFactory.GetAddonLicenseDAL() " + ex.Message, ex);
             }
-            return ProductInfoDAL;
+            return AddonLicenseDAL;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
         /// </summary>
         public IULIPCalculatorDALMI GetULIPCalculatorDAL()
         {
-            IULIPCalculatorDALMI i = null;
+            IULIPCalculatorDALMI ULIPCalculatorDAL = null;
             try
             {
                 switch (dataLibrary.Database)
@@ -182,7 +182,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
                 
 
                     case DatabaseType.SQLServer:
-                        i = new ULIPCalculatorMI(dataLibrary);
+                        ULIPCalculatorDAL = new ULIPCalculatorMI(dataLibrary);
                         break;
 
                     case DatabaseType.Generic:
@@ -195,7 +195,7 @@ namespace Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF
             {
                 throw new Bralerio.AppServices.Exception.Exception("SYSTEM exception occured inexception occured in Bralerio.AppServices.DataAccess.DALFactory.VMGold.MI.CommonLibDALFactory.GetiULIPCalculatorDAL() " + ex.Message, ex);
             }
-            return i;
+            return ULIPCalculatorDAL;
         }
     }
 }
